@@ -3,6 +3,7 @@
 // script, calls Awake, Start and one Update as Unity does in its first frame, and prints the results.
 using System;
 using System.Globalization;
+using HutongGames.PlayMaker;
 using UnityEngine;
 
 if (args[0] != "none")
@@ -33,5 +34,6 @@ for (Transform t = camera.transform.parent; t != null; t = t.parent)
     chain += " < " + t.name;
 Console.WriteLine($"GyroCamNew: {chain}; gyroBool {GyroCamNew.gyroBool}; sleepTimeout {Screen.sleepTimeout}; local {camera.transform.localRotation}; world {camera.transform.rotation}");
 Console.WriteLine($"GyroScopeCamera: rotation {gyroCamera.transform.rotation}");
-Console.WriteLine($"StartGyroscope: {startGyroscope._globalstringrotateX?.Name ?? "not found"}, {startGyroscope._globalstringrotateY?.Name ?? "not found"}, {startGyroscope._globalstringrotateZ?.Name ?? "not found"}");
+string Cached(FsmString global) => global?.Name ?? "not found";
+Console.WriteLine($"StartGyroscope: {Cached(startGyroscope._globalstringrotateX)}, {Cached(startGyroscope._globalstringrotateY)}, {Cached(startGyroscope._globalstringrotateZ)}");
 Console.WriteLine($"ZLogic: CameraPref \"{PlayerPrefs.GetString("CameraPref")}\", RandomizeColorsTimerPref \"{PlayerPrefs.GetString("RandomizeColorsTimerPref")}\"; CameraString \"{logic._globalstringcameraswitch.Value}\", RandomizeColorsTimerString \"{logic._globalstringrandomizecolors.Value}\"");

@@ -89,7 +89,7 @@ namespace UnityEngine
 
     public class MonoBehaviour
     {
-        public Transform transform = new Transform();
+        public Transform transform;
 
         // Runs the named method with the value at once; the scripts' methods return void.
         public void StartCoroutine(string methodName, object value)
