@@ -34,11 +34,11 @@ public class GyroCamNew : MonoBehaviour
             camParent.transform.eulerAngles = new Vector3(90f, 90f, 0f);
             if (Screen.orientation == ScreenOrientation.LandscapeLeft)
             {
-                quatMult = new Quaternion(0, 0, 1, 0);
+                quatMult = new Quaternion(0, 0, 0.7071f, 0.7071f);
             }
             else if (Screen.orientation == ScreenOrientation.LandscapeRight)
             {
-                quatMult = new Quaternion(0, 0, 1, 0);
+                quatMult = new Quaternion(0, 0, -0.7071f, 0.7071f);
             }
             else if (Screen.orientation == ScreenOrientation.Portrait)
             {
@@ -46,7 +46,7 @@ public class GyroCamNew : MonoBehaviour
             }
             else if (Screen.orientation == ScreenOrientation.PortraitUpsideDown)
             {
-                quatMult = new Quaternion(0, 0, 1, 0);
+                quatMult = new Quaternion(0, 0, 0, 1);
             }
 
             // Only when the gyroscope is used is the screen kept awake, since tilt input does not

@@ -19,6 +19,8 @@ public class Tests
         SystemInfo.supportsGyroscope = true;
         Input.gyro.enabled = false;
         Input.gyro.attitude = new Quaternion(0.5f, 0.5f, -0.5f, 0.5f);
+        // By orientation: Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight.
+        Quaternion[] corrections = { new Quaternion(0, 0, 1, 0), new Quaternion(0, 0, 0, 1), new Quaternion(0, 0, 0.7071f, 0.7071f), new Quaternion(0, 0, -0.7071f, 0.7071f) };
         foreach (ScreenOrientation orientation in System.Enum.GetValues<ScreenOrientation>())
         {
             Screen.orientation = orientation;
@@ -33,7 +35,7 @@ public class Tests
             Assert.True(Input.gyro.enabled);
             Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
             camera.Update();
-            AssertRotation(Quaternion.Euler(90, 90, 0) * Input.gyro.attitude * new Quaternion(0, 0, 1, 0), camera.transform.rotation);
+            AssertRotation(Quaternion.Euler(90, 90, 0) * Input.gyro.attitude * corrections[(int)orientation], camera.transform.rotation);
         }
     }
 
