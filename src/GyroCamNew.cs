@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class GyroCamNew : MonoBehaviour
 {
-    [System.NonSerializedAttribute]
+    [System.NonSerialized]
     public static bool gyroBool;
     private Gyroscope gyro;
     private Quaternion quatMult;
